@@ -15,12 +15,12 @@ static class Db
     /// <summary>A number that no other test uses.</summary>
     public static int Id() => ++next;
 
-    /// <summary>Runs plain SQL (master rows that no call writes).</summary>
-    public static void Sql(string sql)
+    /// <summary>Runs plain SQL (master rows that no call writes); returns the first value it selects.</summary>
+    public static object Sql(string sql)
     {
         using var c = new MySqlConnector.MySqlConnection(connection);
         c.Open();
-        new MySqlConnector.MySqlCommand(sql, c).ExecuteNonQuery();
+        return new MySqlConnector.MySqlCommand(sql, c).ExecuteScalar();
     }
 
     /// <summary>A table of one or more rows: columns, then the values row by row.</summary>
