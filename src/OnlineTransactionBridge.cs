@@ -1331,7 +1331,7 @@ namespace Bralerio.AppServices.MediatorBridge.JalmeVia.MFWE
             try
             {
                 CreateBLInstance();
-                onlineTransactionBL.UpdateFatcaDetailStatus(membid, status, ResponseMsg, StatFlag);
+                retVal = onlineTransactionBL.UpdateFatcaDetailStatus(membid, status, ResponseMsg, StatFlag);
             }
             catch
             {
@@ -1798,7 +1798,7 @@ namespace Bralerio.AppServices.MediatorBridge.JalmeVia.MFWE
             try
             {
                 CreateBLInstance();
-                onlineTransactionBL.UpdateBSEDocuStatLogiMap(CustRegiID, LogiDetaID, DocuStatus, DocuUploDate);
+                retVal = onlineTransactionBL.UpdateBSEDocuStatLogiMap(CustRegiID, LogiDetaID, DocuStatus, DocuUploDate);
             }
             catch
             {
