@@ -69,7 +69,7 @@ public class NSETests
     [Fact]
     public void MandatesAndMasters()
     {
-        Db.Sql($"INSERT INTO NSEMast VALUES({memb},'B','Bank'),({memb},'A','ACH'); INSERT INTO AMC VALUES({memb},'Kotak','K{memb}')");
+        Db.Sql($"INSERT INTO NSEMast VALUES({memb},'B','Bank'),({memb},'A','ACH'); INSERT INTO AMC(AMCID,AMCName,NSEAMCCode) VALUES({memb},'Kotak','K{memb}')");
         Assert.True(bridge.SaveNSEMandateRegistration(Db.Table(new[] { "MembID", "IIN", "BankNumber", "IFSCCode", "Amount" }, memb, "I" + memb, "1", "X", 9000, memb, "I" + memb, "2", "Y", 500)));
         int mandate = (int)Db.Sql("SELECT MIN(MandID) FROM NSEMand WHERE MembID=" + memb);
         Assert.Equal(9000m, bridge.GetNSECustomerMandateData(mandate).Tables[0].Rows[0]["Amount"]);
