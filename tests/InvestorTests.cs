@@ -18,7 +18,7 @@ public class InvestorTests
         Db.Sql($@"INSERT INTO Grou VALUES({grou},'Shah family','L{grou}','pw','s@x.in',0);
             INSERT INTO Memb VALUES({memb},{grou},'Ravi','{pan}'),({memb2},{grou},'Anu','Q{grou}');
             INSERT INTO AMC(AMCID,AMCName) VALUES({amc},'Axis'); INSERT INTO Fund(FundID,AMCID,FundName) VALUES({fund},{amc},'Axis Bluechip'),({fund2},{amc},'Axis Liquid');
-            INSERT INTO NAV VALUES({fund},'2026-12-01',40),({fund},'2026-12-08',50),({fund2},'2026-12-08',1000);
+            INSERT INTO NAV VALUES({fund},'2026-12-01',40),({fund},'2030-01-08',50),({fund2},'2030-01-08',1000);
             INSERT INTO Foli VALUES({foli},'F{foli}',{memb},{amc}); INSERT INTO Hold VALUES({foli},{fund},10,'2026-12-09'),({foli},{fund2},2,'2026-12-09');
             INSERT INTO MembDocu(MembID,DocuName,FileName) VALUES({memb},'PAN card','pan.pdf')");
     }
@@ -59,12 +59,12 @@ public class InvestorTests
     [Fact]
     public void DistributorSiteAndAdminLogin()
     {
-        Db.Sql($"INSERT INTO Dist VALUES({grou},'d{grou}','Wealth Co','admin','apw','a@w.in')");
+        Db.Sql($"INSERT INTO Dist VALUES({grou},'d{grou}','Wealth Co','admin','apw','a@w.in',NULL)");
         Assert.Equal("Wealth Co", common.GetDistributorDetails("d" + grou).Rows[0]["DistName"]);
         Assert.Equal("d" + grou, common.GetDistributorSubDomain(grou));
         Assert.True(common.UpdateHeaderInfo(Db.Name, "022-1", "022-2", "c@w.in", "w.in", "Note", "Mumbai"));
         Assert.Equal("Mumbai", common.GetHeaderInfo(Db.Name).Rows[0]["CustAdd"]);
-        Assert.Equal("2026-12-08", common.GetLastNAVDate(Db.Name).Substring(0, 10));
+        Assert.Equal("2030-01-08", common.GetLastNAVDate(Db.Name).Substring(0, 10));
         Assert.NotNull(common.GetDataLastUpdatedOn(Db.Name));
         Assert.Equal("022-1", common.GetSupportDetailByGroupID(Db.Name, grou, grou).Rows[0]["CustTele"]);
         Assert.False(common.ValidateAdminLogin("d" + grou, "bad"));
