@@ -1,5 +1,4 @@
 using System.Data;
-using Bralerio.Shared;
 using Bralerio.Shared.DataAccess;
 
 namespace Bralerio.AppServices.BusinessLogic.JalmeVia.MFWE

@@ -1,5 +1,4 @@
 using System.Data;
-using Bralerio.Shared;
 
 namespace Bralerio.AppServices.IBridge.JalmeVia.MFWE
 {
