@@ -293,7 +293,8 @@ CREATE PROCEDURE GetSubBrokerCodeForMobile(EUINNo TEXT) SELECT e.SubBrokCode FRO
 CREATE PROCEDURE CheckARNEntry(LogiDetaID INT, CustRegiID INT) SELECT a.ARNCode FROM CustLogiMap m JOIN BSELogi l ON l.LogiDetaID=m.LogiDetaID JOIN ARN a ON a.ARNID=l.ARNID WHERE m.LogiDetaID=LogiDetaID AND m.CustRegiID=CustRegiID;;
 CREATE PROCEDURE GetNSEARNList() SELECT a.*, n.LoginID FROM NSELogi n JOIN ARN a ON a.ARNID=n.ARNID;;
 CREATE PROCEDURE SaveBSEStarLoginAMC(ifaid INT, AMCID INT) BEGIN INSERT INTO BSEAMCEmp VALUES(ifaid,AMCID); SELECT ROW_COUNT(); END;;
-CREATE PROCEDURE SaveBSEStarLoginData(UserID TEXT, MembCode TEXT, ARNID INT, DefaMobiOrder INT, Password TEXT, ifaid INT, isOrderConfirm BOOL, deleteMemb TEXT) BEGIN DELETE FROM BSELogi WHERE FIND_IN_SET(BSELogi.MembCode,deleteMemb); INSERT INTO BSELogi(IFAID,UserID,MembCode,Password,ARNID,DefaMobiOrder,IsOrderConfirm) VALUES(ifaid,UserID,MembCode,Password,ARNID,DefaMobiOrder,isOrderConfirm); SELECT ROW_COUNT(); END;;
+CREATE PROCEDURE SaveBSEStarLoginData_Delete(deleteMemb TEXT) DELETE FROM BSELogi WHERE FIND_IN_SET(BSELogi.MembCode,deleteMemb);;
+CREATE PROCEDURE SaveBSEStarLoginData(UserID TEXT, MembCode TEXT, ARNID INT, DefaMobiOrder INT, Password TEXT, ifaid INT, isOrderConfirm BOOL) BEGIN INSERT INTO BSELogi(IFAID,UserID,MembCode,Password,ARNID,DefaMobiOrder,IsOrderConfirm) VALUES(ifaid,UserID,MembCode,Password,ARNID,DefaMobiOrder,isOrderConfirm); SELECT ROW_COUNT(); END;;
 CREATE PROCEDURE GetBSEStarLoginData() BEGIN SELECT * FROM BSELogi; SELECT * FROM BSEAMCEmp; END;;
 CREATE PROCEDURE SaveNSELogiDeta(IFAID INT, LoginID TEXT, Password TEXT, ARNID INT) BEGIN INSERT INTO NSELogi(IFAID,LoginID,Password,ARNID) VALUES(IFAID,LoginID,Password,ARNID); SELECT ROW_COUNT(); END;;
 CREATE PROCEDURE GetNSELoginDetail() SELECT * FROM NSELogi;;

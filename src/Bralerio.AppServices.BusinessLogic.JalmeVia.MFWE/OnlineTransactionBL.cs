@@ -286,7 +286,8 @@ namespace Bralerio.AppServices.BusinessLogic.JalmeVia.MFWE
 
         public bool SaveBSEStarLoginData(DataTable dtSaveBSEData, int DefaMobiOrder, string Password, int ifaid, bool isOrderConfirm, DataTable dtempamcs, string deleteMemb)
         {
-            var extra = new DBParameters { { "DefaMobiOrder", DefaMobiOrder }, { "Password", Password }, { "ifaid", ifaid }, { "isOrderConfirm", isOrderConfirm }, { "deleteMemb", deleteMemb } };
+            var extra = new DBParameters { { "DefaMobiOrder", DefaMobiOrder }, { "Password", Password }, { "ifaid", ifaid }, { "isOrderConfirm", isOrderConfirm } };
+            dataLibrary.Execute("SaveBSEStarLoginData_Delete", deleteMemb);
             dataLibrary.ForEachRow("SaveBSEStarLoginAMC", dtempamcs.Rows, new DBParameters { { "ifaid", ifaid } });
             return dataLibrary.ForEachRow("SaveBSEStarLoginData", dtSaveBSEData.Rows, extra) > 0;
         }
