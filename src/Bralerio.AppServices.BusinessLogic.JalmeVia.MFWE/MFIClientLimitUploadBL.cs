@@ -20,9 +20,7 @@ namespace Bralerio.AppServices.BusinessLogic.JalmeVia.MFWE
 
         public bool SaveClientLimitUploadFile(DataTable dtClientLimit, ref string output)
         {
-            int saved = dataLibrary.ForEachRow("SaveClientLimitUploadFile", dtClientLimit.Rows);
-            output = saved + " of " + dtClientLimit.Rows.Count + " rows saved";
-            return saved > 0;
+            return SaveRows("SaveClientLimitUploadFile", dtClientLimit, ref output);
         }
 
         public DataTable GetDetailsData(DBParameters parameters)
@@ -57,9 +55,7 @@ namespace Bralerio.AppServices.BusinessLogic.JalmeVia.MFWE
 
         public bool SaveClientLimitUploadFile_PendingLog(DataTable dtClientLimit, ref string output)
         {
-            int saved = dataLibrary.ForEachRow("SaveClientLimitUploadFile_PendingLog", dtClientLimit.Rows);
-            output = saved + " of " + dtClientLimit.Rows.Count + " rows saved";
-            return saved > 0;
+            return SaveRows("SaveClientLimitUploadFile_PendingLog", dtClientLimit, ref output);
         }
 
         public DataTable GetPendingLogData()
@@ -75,6 +71,14 @@ namespace Bralerio.AppServices.BusinessLogic.JalmeVia.MFWE
         public DataTable GetLedgerAmountByCustRegiID(int CustRegiID)
         {
             return dataLibrary.GetDataTable("GetLedgerAmountByCustRegiID", CustRegiID);
+        }
+
+        /// <summary>Saves each row; output tells how many of them were saved.</summary>
+        private bool SaveRows(string procName, DataTable rows, ref string output)
+        {
+            int saved = dataLibrary.ForEachRow(procName, rows.Rows);
+            output = saved + " of " + rows.Rows.Count + " rows saved";
+            return saved > 0;
         }
     }
 }
