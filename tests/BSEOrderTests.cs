@@ -15,13 +15,18 @@ public class BSEOrderTests
             INSERT INTO CustRegi(CustRegiID,MembID,LogiDetaID,BSEClieCode,ClieName) VALUES({cust},{memb},4,'C{cust}','Ravi Shah')");
     }
 
-    string Order(string type, params object[] fundAmounts) => bridge.SavePuchaseDetails(Db.Table(new[] { "MembID", "CustRegiID", "BSEClieCode", "OrderType", "FundID", "SchemeCode", "Amount" },
-        fundAmounts.Length == 2 ? new object[] { memb, cust, "C" + cust, type, fundAmounts[0], "S" + fundAmounts[0], fundAmounts[1] } : new object[] { memb, cust, "C" + cust, type, 1, "S1", 100, memb, cust, "C" + cust, type, 2, "S2", 200 }));
+    /// <summary>Saves one order of the given type: a line per fund and amount pair.</summary>
+    string Order(string type, params int[] fundAmounts)
+    {
+        var rows = new System.Collections.Generic.List<object>();
+        for (int i = 0; i < fundAmounts.Length; i += 2) rows.AddRange(new object[] { memb, cust, "C" + cust, type, fundAmounts[i], "S" + fundAmounts[i], fundAmounts[i + 1] });
+        return bridge.SavePuchaseDetails(Db.Table(new[] { "MembID", "CustRegiID", "BSEClieCode", "OrderType", "FundID", "SchemeCode", "Amount" }, rows.ToArray()));
+    }
 
     [Fact]
     public void OrderIsSavedConfirmedPlacedAndPaid()
     {
-        string order = Order("P"), redemption = Order("R", 3, 50);
+        string order = Order("P", 1, 100, 2, 200), redemption = Order("R", 3, 50);
         int id = int.Parse(order);
         var details = bridge.GetPurchaseDetailsByOrderID(order).Tables[0];
         Assert.Equal(2, details.Rows.Count);
@@ -58,7 +63,7 @@ public class BSEOrderTests
     [Fact]
     public void OrderListsPageAndFilter()
     {
-        Order("P"); Order("R", 3, 50);
+        Order("P", 1, 100, 2, 200); Order("R", 3, 50);
         string today = DateTime.Now.ToString("yyyy-MM-dd");
         var page = bridge.GetCustomerOrderList(memb, 2, 2, today, today);
         Assert.Equal(3L, page.Tables[1].Rows[0]["Total"]);
