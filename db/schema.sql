@@ -1,12 +1,12 @@
 CREATE TABLE FileStru (StruID INT AUTO_INCREMENT PRIMARY KEY, StruName VARCHAR(99), ClieColu VARCHAR(99), AmouColu VARCHAR(99));
 CREATE TABLE ClieLedg (LedgID INT AUTO_INCREMENT PRIMARY KEY, CustRegiID INT, Amount DECIMAL(18,2), Remark VARCHAR(200), EntrDate DATETIME DEFAULT NOW());
 CREATE TABLE MFIPendLog (LogID INT AUTO_INCREMENT PRIMARY KEY, CustRegiID INT, Amount DECIMAL(18,2), LogDate DATETIME DEFAULT NOW());
-CREATE TABLE Dist (IFAID INT PRIMARY KEY, SubDomain VARCHAR(99), DistName VARCHAR(99), AdmiLogiID VARCHAR(99), AdmiPass VARCHAR(99), Email VARCHAR(99), MobiPackName VARCHAR(99));
+CREATE TABLE Dist (IFAID INT PRIMARY KEY, SubDomain VARCHAR(99), DistName VARCHAR(99), AdmiLogiID VARCHAR(99), AdmiPass VARCHAR(99) BINARY, Email VARCHAR(99), MobiPackName VARCHAR(99));
 CREATE TABLE HeadInfo (HeadID INT PRIMARY KEY, CustTele VARCHAR(99), CustFax VARCHAR(99), CustEmai VARCHAR(99), CustWeb VARCHAR(99), CustNote VARCHAR(500), CustAdd VARCHAR(500), ImagFile VARCHAR(99));
-CREATE TABLE Grou (GrouID INT AUTO_INCREMENT PRIMARY KEY, GrouName VARCHAR(99), LogiID VARCHAR(99), Password VARCHAR(99), Email VARCHAR(99), DefaView INT DEFAULT 0);
+CREATE TABLE Grou (GrouID INT AUTO_INCREMENT PRIMARY KEY, GrouName VARCHAR(99), LogiID VARCHAR(99), Password VARCHAR(99) BINARY, Email VARCHAR(99), DefaView INT DEFAULT 0);
 CREATE TABLE Memb (MembID INT AUTO_INCREMENT PRIMARY KEY, GrouID INT, MembName VARCHAR(99), PAN VARCHAR(10));
 CREATE TABLE MembDocu (DocuID INT AUTO_INCREMENT PRIMARY KEY, MembID INT, DocuName VARCHAR(99), FileName VARCHAR(99));
-CREATE TABLE LogiHist (GrouID INT, IPAddress VARCHAR(45), Token VARCHAR(99), LogiDate DATETIME(6));
+CREATE TABLE LogiHist (GrouID INT, IPAddress VARCHAR(45), Token VARCHAR(99) BINARY, LogiDate DATETIME(6));
 CREATE TABLE AMC (AMCID INT PRIMARY KEY, AMCName VARCHAR(99), NSEAMCCode VARCHAR(9), BSEAMCCode VARCHAR(20), RegiCode VARCHAR(9));
 CREATE TABLE Fund (FundID INT PRIMARY KEY, AMCID INT, FundName VARCHAR(200), SchemeCode VARCHAR(30), UniqueNo INT, ISIN VARCHAR(12), SchemeType VARCHAR(9), MinAmt DECIMAL(18,2), MaxAmt DECIMAL(18,2), RegiFundCode VARCHAR(20), DivType VARCHAR(9), ReinvTag VARCHAR(9), FundCateID INT, Return1Y DECIMAL(9,2));
 CREATE TABLE NAV (FundID INT, NAVDate DATE, NAV DECIMAL(18,4));
@@ -43,7 +43,7 @@ CREATE TABLE Brok (ARNID INT, FundID INT, Rate DECIMAL(9,2));
 CREATE TABLE ARN (ARNID INT PRIMARY KEY, ARNCode VARCHAR(20), ARNName VARCHAR(99), DistID INT);
 CREATE TABLE EUIN (EUINNo VARCHAR(20) PRIMARY KEY, ARNID INT, EmpName VARCHAR(99), SubBrokCode VARCHAR(20));
 CREATE TABLE BSELogi (LogiDetaID INT AUTO_INCREMENT PRIMARY KEY, IFAID INT, UserID VARCHAR(20), MembCode VARCHAR(20), Password VARCHAR(99), ARNID INT, DefaMobiOrder INT, IsOrderConfirm BOOL);
-CREATE TABLE BSEAMCEmp (IFAID INT, AMCID INT);
+CREATE TABLE BSEAMCEmp (IFAID INT, AMCID INT, PRIMARY KEY(IFAID,AMCID));
 CREATE TABLE NSELogi (NSELogiID INT AUTO_INCREMENT PRIMARY KEY, IFAID INT, LoginID VARCHAR(20), Password VARCHAR(99), ARNID INT);
 CREATE TABLE CustLogiMap (CustRegiID INT, LogiDetaID INT, UserID INT, Remark VARCHAR(200), DocuStatus INT, DocuUploDate DATE);
 CREATE TABLE ServRequ (RequID INT PRIMARY KEY, MembID INT, RequType VARCHAR(99), Status VARCHAR(20));
@@ -72,7 +72,7 @@ CREATE PROCEDURE GetForgotPassword(logiID VARCHAR(99)) SELECT g.GrouID, g.GrouNa
 CREATE PROCEDURE GetImageFileName() SELECT h.ImagFile FROM HeadInfo h;;
 CREATE PROCEDURE ValidatePassword(password VARCHAR(99), grouID INT) SELECT COUNT(*) FROM Grou g WHERE g.GrouID=grouID AND g.Password=password;;
 CREATE PROCEDURE UpdateChangePassword(password VARCHAR(99), grouID INT) BEGIN UPDATE Grou g SET g.Password=password WHERE g.GrouID=grouID; SELECT ROW_COUNT(); END;;
-CREATE PROCEDURE UpdateLoginChange(oldLogin VARCHAR(99), newLogin VARCHAR(99), grouID INT) BEGIN UPDATE Grou g SET g.LogiID=newLogin WHERE g.GrouID=grouID AND g.LogiID=oldLogin; SELECT IF(ROW_COUNT()>0,'Login changed','Login not changed'); END;;
+CREATE PROCEDURE UpdateLoginChange(oldLogin VARCHAR(99), newLogin VARCHAR(99), grouID INT) BEGIN UPDATE Grou g SET g.LogiID=newLogin WHERE g.GrouID=grouID AND g.LogiID=oldLogin AND NOT EXISTS(SELECT 1 FROM Grou o WHERE o.LogiID=newLogin); SELECT IF(ROW_COUNT()>0,'Login changed','Login not changed'); END;;
 CREATE PROCEDURE GetLoginName(grouID INT) SELECT g.LogiID FROM Grou g WHERE g.GrouID=grouID;;
 CREATE PROCEDURE GetDistributorDetails(subdomain VARCHAR(99)) SELECT d.IFAID, d.SubDomain, d.DistName, d.Email FROM Dist d WHERE d.SubDomain=subdomain;;
 CREATE PROCEDURE GetDistributorSubDomain(ifaID INT) SELECT d.SubDomain FROM Dist d WHERE d.IFAID=ifaID;;
@@ -116,7 +116,7 @@ CREATE PROCEDURE GetNSEOrdersData(groupID INT, membID INT, Status VARCHAR(20)) S
 CREATE PROCEDURE GetNSEPurchaseMasterRow(membID INT, nseOrderID INT, grouID INT) BEGIN SELECT o.* FROM NSEOrder o WHERE o.NSEOrderID=nseOrderID AND o.MembID=membID AND o.GrouID=grouID; SELECT d.* FROM NSEOrderDeta d JOIN NSEOrder o ON o.NSEOrderID=d.NSEOrderID WHERE o.NSEOrderID=nseOrderID AND o.MembID=membID AND o.GrouID=grouID; END;;
 CREATE PROCEDURE GetNSEPurchaseDetails(NSEOrderID INT) SELECT d.* FROM NSEOrderDeta d WHERE d.NSEOrderID=NSEOrderID;;
 CREATE PROCEDURE GetNSEPlacedOrderDetail(OrderID INT, TransType INT) SELECT o.IIN, o.TrxnType, o.Status, d.* FROM NSEOrder o JOIN NSEOrderDeta d ON d.NSEOrderID=o.NSEOrderID WHERE o.NSEOrderID=OrderID AND o.TrxnType=TransType;;
-CREATE PROCEDURE UpdateNSEOrderStatus_Args(nseOrderID INT, nseIIN VARCHAR(20), nseStatus VARCHAR(20), nseRefID VARCHAR(99), nseRemark VARCHAR(200), nseTranID VARCHAR(99), nseOrderDetailID INT, paymentURL VARCHAR(200), Isotp INT, Isvalidateotp INT) BEGIN UPDATE NSEOrder o SET o.Status=nseStatus, o.RefID=nseRefID, o.Remark=nseRemark, o.TranID=nseTranID, o.PaymentURL=paymentURL, o.Isotp=Isotp, o.Isvalidateotp=Isvalidateotp WHERE o.NSEOrderID=nseOrderID AND o.IIN=nseIIN; UPDATE NSEOrderDeta d SET d.Status=nseStatus WHERE d.NSEOrderDetaID=nseOrderDetailID; END;;
+CREATE PROCEDURE UpdateNSEOrderStatus_Args(nseOrderID INT, nseIIN VARCHAR(20), nseStatus VARCHAR(20), nseRefID VARCHAR(99), nseRemark VARCHAR(200), nseTranID VARCHAR(99), nseOrderDetailID INT, paymentURL VARCHAR(200), Isotp INT, Isvalidateotp INT) BEGIN UPDATE NSEOrder o SET o.Status=nseStatus, o.RefID=nseRefID, o.Remark=nseRemark, o.TranID=nseTranID, o.PaymentURL=paymentURL, o.Isotp=Isotp, o.Isvalidateotp=Isvalidateotp WHERE o.NSEOrderID=nseOrderID AND o.IIN=nseIIN; UPDATE NSEOrderDeta d JOIN NSEOrder o ON o.NSEOrderID=d.NSEOrderID SET d.Status=nseStatus WHERE d.NSEOrderDetaID=nseOrderDetailID AND o.NSEOrderID=nseOrderID AND o.IIN=nseIIN; END;;
 CREATE PROCEDURE UpdateNSEOrderStatus_Params(NSEOrderID INT, Status VARCHAR(20), Remark VARCHAR(200)) UPDATE NSEOrder o SET o.Status=Status, o.Remark=Remark WHERE o.NSEOrderID=NSEOrderID;;
 CREATE PROCEDURE UpdateNSECustomerOrderConfirmation(OrderNo INT, Status INT) BEGIN UPDATE NSEOrder o SET o.ConfStat=Status WHERE o.NSEOrderID=OrderNo; SELECT ROW_COUNT(); END;;
 CREATE PROCEDURE UpdateNSEPaymentInfo(orderID INT, orderDetailID INT, paymentRefNo VARCHAR(99)) BEGIN UPDATE NSEOrderDeta d SET d.PaymRefNo=paymentRefNo WHERE d.NSEOrderID=orderID AND d.NSEOrderDetaID=orderDetailID; SELECT ROW_COUNT(); END;;
@@ -145,7 +145,7 @@ CREATE PROCEDURE UpdateClientRegiStatus(BSEClieCode TEXT, Status TEXT) BEGIN UPD
 CREATE PROCEDURE BSEBulkUpdateClientStatus(BSEClieCode TEXT, Status TEXT) CALL UpdateClientRegiStatus(BSEClieCode,Status);;
 CREATE PROCEDURE GetCustomerDataForBSE(Regitype INT, StartPage INT, PageSize INT, ExportType INT, FromDate DATE, Todate DATE) BEGIN DECLARE o INT DEFAULT (StartPage-1)*PageSize; DECLARE n INT DEFAULT IF(ExportType=1,1e9,PageSize);
 SELECT c.* FROM CustRegi c WHERE c.RegiType=Regitype AND DATE(c.CreaDate) BETWEEN FromDate AND Todate ORDER BY c.CustRegiID LIMIT o,n; SELECT COUNT(*) Total FROM CustRegi c WHERE c.RegiType=Regitype AND DATE(c.CreaDate) BETWEEN FromDate AND Todate; END;;
-CREATE PROCEDURE GetCustomerTableViewData(membID INT, CustRegiId INT, Orderby TEXT) BEGIN SET @s=CONCAT('SELECT * FROM CustRegi WHERE MembID=',membID,IF(CustRegiId>0,CONCAT(' AND CustRegiID=',CustRegiId),''),' ORDER BY ',Orderby); PREPARE q FROM @s; EXECUTE q; DEALLOCATE PREPARE q; END;;
+CREATE PROCEDURE GetCustomerTableViewData(membID INT, CustRegiId INT, Orderby TEXT) BEGIN SET @s=CONCAT('SELECT * FROM CustRegi WHERE MembID=',membID,IF(CustRegiId>0,CONCAT(' AND CustRegiID=',CustRegiId),''),IF(Orderby>'',CONCAT(' ORDER BY ',Orderby),'')); PREPARE q FROM @s; EXECUTE q; DEALLOCATE PREPARE q; END;;
 CREATE PROCEDURE GetGroupMembData(membID INT) SELECT g.* FROM Memb m JOIN Memb g ON g.GrouID=m.GrouID WHERE m.MembID=membID;;
 CREATE PROCEDURE GetCustRegiID(custid TEXT) SELECT c.CustRegiID FROM CustRegi c WHERE c.BSEClieCode=custid;;
 CREATE PROCEDURE GetMaxClieCodeForBSEOfflineMode() SELECT CAST(COALESCE(MAX(CAST(c.BSEClieCode AS UNSIGNED)),0)+1 AS CHAR) FROM CustRegi c;;
@@ -209,7 +209,7 @@ CREATE PROCEDURE GetBSECurrentOrderStatus(orderID INT) SELECT o.Status, o.ConfSt
 CREATE PROCEDURE UpdateClientOrderStatus(OrderID INT, Status TEXT) BEGIN UPDATE PurcOrder o SET o.Status=Status WHERE o.OrderID=OrderID; SELECT ROW_COUNT(); END;;
 CREATE PROCEDURE UpdateOrderStatuss(BSEOrderNo TEXT, Status TEXT) BEGIN UPDATE PurcOrderDeta d SET d.Status=Status WHERE d.BSEOrderNo=BSEOrderNo; SELECT ROW_COUNT(); END;;
 CREATE PROCEDURE GetCustomerOrderList(membID INT, StartPage INT, PageSize INT, FromDate DATE, Todate DATE) BEGIN DECLARE o INT DEFAULT (StartPage-1)*PageSize; SELECT v.* FROM OrderView v WHERE v.MembID=membID AND DATE(v.OrderDate) BETWEEN FromDate AND Todate ORDER BY v.OrderDetaID LIMIT o,PageSize; SELECT COUNT(*) Total FROM OrderView v WHERE v.MembID=membID AND DATE(v.OrderDate) BETWEEN FromDate AND Todate; END;;
-CREATE PROCEDURE GetBSEInvestorOrderDeta(grouID INT, fromPage INT, tillPage INT, whereClause TEXT, orderByClause TEXT) BEGIN SET @s=CONCAT('SELECT v.* FROM OrderView v JOIN Memb m ON m.MembID=v.MembID WHERE m.GrouID=',grouID,IF(whereClause>'',CONCAT(' AND (',whereClause,')'),''),IF(orderByClause>'',CONCAT(' ORDER BY ',orderByClause),''),' LIMIT ',fromPage-1,',',tillPage-fromPage+1); PREPARE q FROM @s; EXECUTE q; DEALLOCATE PREPARE q; END;;
+CREATE PROCEDURE GetBSEInvestorOrderDeta(grouID INT, fromPage INT, tillPage INT, whereClause TEXT, orderByClause TEXT) BEGIN SET @s=CONCAT('SELECT v.* FROM OrderView v WHERE v.MembID IN (SELECT m.MembID FROM Memb m WHERE m.GrouID=',grouID,')',IF(whereClause>'',CONCAT(' AND (',whereClause,')'),''),IF(orderByClause>'',CONCAT(' ORDER BY ',orderByClause),''),' LIMIT ',fromPage-1,',',tillPage-fromPage+1); PREPARE q FROM @s; EXECUTE q; DEALLOCATE PREPARE q; END;;
 CREATE PROCEDURE GetBSEPendingOrderDeta() SELECT v.* FROM OrderView v WHERE v.Status='Pending' AND v.ConfStat=1;;
 CREATE PROCEDURE GetBSEPendingOrdersDetails(MembID INT) SELECT v.* FROM OrderView v WHERE v.MembID=MembID AND v.Status='Pending';;
 CREATE PROCEDURE UpdateBSESPaymentStatus(OrderID INT, PaymStat INT) BEGIN UPDATE PurcOrder o SET o.PaymStat=PaymStat WHERE o.OrderID=OrderID; SELECT ROW_COUNT(); END;;
@@ -232,7 +232,7 @@ CREATE PROCEDURE SaveSWPRegistration(MembID INT, CustRegiID INT, BSEClieCode TEX
 CREATE PROCEDURE SaveSTPRegistration(MembID INT, CustRegiID INT, BSEClieCode TEXT, FundID INT, Amount DECIMAL(18,2), Frequency TEXT, StartDate DATE, Installments INT, ToFundID INT) CALL SaveSys('STP',MembID,CustRegiID,BSEClieCode,FundID,Amount,Frequency,StartDate,Installments,ToFundID,NULL);;
 CREATE PROCEDURE GetSys(RegiType TEXT, ID INT) SELECT v.* FROM SysView v WHERE v.RegiType=RegiType AND v.SysRegiID=ID;;
 CREATE PROCEDURE DeleteSys(RegiType TEXT, ID INT) BEGIN DELETE FROM SysRegi WHERE SysRegi.RegiType=RegiType AND SysRegiID=ID; SELECT ROW_COUNT(); END;;
-CREATE PROCEDURE ConfirmSys(RegiType TEXT, ID INT, Status INT, LogiDetaID INT) BEGIN UPDATE SysRegi r SET r.ConfStat=Status, r.LogiDetaID=COALESCE(LogiDetaID,r.LogiDetaID) WHERE r.RegiType=RegiType AND r.SysRegiID=ID; SELECT ROW_COUNT(); END;;
+CREATE PROCEDURE ConfirmSys(RegiType TEXT, ID INT, Status INT, LogiDetaID INT) BEGIN UPDATE SysRegi r SET r.ConfStat=Status, r.LogiDetaID=COALESCE(NULLIF(LogiDetaID,0),r.LogiDetaID) WHERE r.RegiType=RegiType AND r.SysRegiID=ID; SELECT ROW_COUNT(); END;;
 CREATE PROCEDURE ConfirmSysByBSE(RegiType TEXT, ID INT, Status INT, BSEOrderRefNo TEXT, Remark TEXT, RefID INT) BEGIN UPDATE SysRegi r SET r.BSEStat=Status, r.BSERegNo=BSEOrderRefNo, r.Remark=Remark, r.XSIPRefID=RefID WHERE r.RegiType=RegiType AND r.SysRegiID=ID; SELECT ROW_COUNT(); END;;
 CREATE PROCEDURE GetSysStatus(RegiType TEXT, ID INT) SELECT r.SysRegiID, r.ConfStat, r.BSEStat, r.BSERegNo, r.Remark, r.Status FROM SysRegi r WHERE r.RegiType=RegiType AND r.SysRegiID=ID;;
 CREATE PROCEDURE GetBSEXSIPRegistrationRow(xsipID INT) CALL GetSys('XSIP',xsipID);;
@@ -292,7 +292,7 @@ CREATE PROCEDURE GetEUINSubBroker() SELECT e.EUINNo, e.EmpName, e.SubBrokCode FR
 CREATE PROCEDURE GetSubBrokerCodeForMobile(EUINNo TEXT) SELECT e.SubBrokCode FROM EUIN e WHERE e.EUINNo=EUINNo;;
 CREATE PROCEDURE CheckARNEntry(LogiDetaID INT, CustRegiID INT) SELECT a.ARNCode FROM CustLogiMap m JOIN BSELogi l ON l.LogiDetaID=m.LogiDetaID JOIN ARN a ON a.ARNID=l.ARNID WHERE m.LogiDetaID=LogiDetaID AND m.CustRegiID=CustRegiID;;
 CREATE PROCEDURE GetNSEARNList() SELECT a.*, n.LoginID FROM NSELogi n JOIN ARN a ON a.ARNID=n.ARNID;;
-CREATE PROCEDURE SaveBSEStarLoginAMC(ifaid INT, AMCID INT) BEGIN INSERT INTO BSEAMCEmp VALUES(ifaid,AMCID); SELECT ROW_COUNT(); END;;
+CREATE PROCEDURE SaveBSEStarLoginAMC(ifaid INT, AMCID INT) BEGIN INSERT IGNORE INTO BSEAMCEmp VALUES(ifaid,AMCID); SELECT ROW_COUNT(); END;;
 CREATE PROCEDURE SaveBSEStarLoginData_Delete(deleteMemb TEXT) DELETE FROM BSELogi WHERE FIND_IN_SET(BSELogi.MembCode,deleteMemb);;
 CREATE PROCEDURE SaveBSEStarLoginData(UserID TEXT, MembCode TEXT, ARNID INT, DefaMobiOrder INT, Password TEXT, ifaid INT, isOrderConfirm BOOL) BEGIN INSERT INTO BSELogi(IFAID,UserID,MembCode,Password,ARNID,DefaMobiOrder,IsOrderConfirm) VALUES(ifaid,UserID,MembCode,Password,ARNID,DefaMobiOrder,isOrderConfirm); SELECT ROW_COUNT(); END;;
 CREATE PROCEDURE GetBSEStarLoginData() BEGIN SELECT * FROM BSELogi; SELECT * FROM BSEAMCEmp; END;;
@@ -307,7 +307,7 @@ CREATE PROCEDURE UpdateBSEDocuStatLogiMap(CustRegiID INT, LogiDetaID INT, DocuSt
 CREATE PROCEDURE CheckBSELogiDetaID(LogiDetaID INT) SELECT COUNT(*) FROM BSELogi l WHERE l.LogiDetaID=LogiDetaID;;
 CREATE PROCEDURE GetLogiDetaIDByPAN(PAN TEXT) SELECT c.CustRegiID, c.LogiDetaID FROM CustRegi c WHERE c.PanNo=PAN;;
 CREATE PROCEDURE GetBselogIDbyMem(membid INT) SELECT c.LogiDetaID FROM CustRegi c WHERE c.MembID=membid LIMIT 1;;
-CREATE PROCEDURE GetBselogIDbyMembLogiID(membid INT) SELECT m.LogiDetaID FROM CustLogiMap m JOIN CustRegi c ON c.CustRegiID=m.CustRegiID WHERE c.MembID=membid LIMIT 1;;
+CREATE PROCEDURE GetBselogIDbyMembLogiID(membid INT) SELECT m.LogiDetaID FROM CustLogiMap m JOIN CustRegi c ON c.CustRegiID=m.CustRegiID JOIN BSELogi l ON l.LogiDetaID=m.LogiDetaID WHERE c.MembID=membid LIMIT 1;;
 CREATE PROCEDURE UpdateLoginPassword(LogiDetaID INT, Password TEXT) BEGIN UPDATE BSELogi l SET l.Password=Password WHERE l.LogiDetaID=LogiDetaID; SELECT ROW_COUNT(); END;;
 CREATE PROCEDURE GetCustMobilePackName(IFAID INT) SELECT d.MobiPackName FROM Dist d WHERE d.IFAID=IFAID;;
 CREATE PROCEDURE GetServiceRequestMF(RequID INT) SELECT r.* FROM ServRequ r WHERE r.RequID=RequID;;

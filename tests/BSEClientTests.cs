@@ -61,6 +61,7 @@ public class BSEClientTests
         Assert.True((long)page.Tables[1].Rows[0]["Total"] >= 3);
         Assert.True(page.Tables[0].Rows.Count <= 2);
         Assert.Equal("2" + memb, bridge.GetCustomerTableViewData(memb, 0, "BSEClieCode DESC").Rows[0]["BSEClieCode"]);
+        Assert.Equal(3, bridge.GetCustomerTableViewData(memb, 0, "").Rows.Count);
         string code = bridge.GetMaxClieCodeForBSEOfflineMode();
         Assert.False(bridge.CheckDuplicateBSEClientCode(code));
         Assert.True(bridge.CheckDuplicateBSEClientCode("2" + memb));

@@ -66,8 +66,8 @@ public class BSELookupTests
         int logi = (int)logins.Tables[0].Select($"MembCode='M{amc}'")[0]["LogiDetaID"];
         Assert.Single(logins.Tables[1].Select($"IFAID={amc}"));
         Assert.Equal("UTI", bridge.GetBSEAMCList("web", amc).Rows[0]["AMCName"]);
+        Assert.True(bridge.SaveBSEStarLoginData(Db.Table(new[] { "UserID", "MembCode", "ARNID" }, "U2", "N" + amc, 1), 1, "pw", amc, true, Db.Table(new[] { "AMCID" }, amc), "M" + amc));
         Assert.Single(bridge.GetBSEAMCList_MyWealth("web", amc).Rows);
-        Assert.True(bridge.SaveBSEStarLoginData(Db.Table(new[] { "UserID", "MembCode", "ARNID" }, "U2", "N" + amc, 1), 1, "pw", amc, true, new System.Data.DataTable(), "M" + amc));
         Assert.False(bridge.CheckBSELogiDetaID(logi));
         logi = (int)bridge.GetBSELogiDeta().Select($"MembCode='N{amc}'")[0]["LogiDetaID"];
         Assert.True(bridge.CheckBSELogiDetaID(logi));
@@ -87,5 +87,7 @@ public class BSELookupTests
         Assert.Equal("new", bridge.GetBSELoginDetail(amc.ToString(), "C" + fund).Rows[0]["Password"]);
         Assert.Equal("in.wealth.app", bridge.GetCustMobilePackName(amc).Rows[0][0]);
         Assert.Equal("Open", bridge.GetServiceRequestMF(fund).Rows[0]["Status"]);
+        bridge.SaveBSEStarLoginData(new System.Data.DataTable(), 1, "pw", amc, true, new System.Data.DataTable(), "N" + amc);
+        Assert.Null(bridge.GetBselogIDbyMembLogiID(fund));
     }
 }

@@ -70,6 +70,7 @@ public class BSEOrderTests
         Assert.Equal(50m, page.Tables[0].Rows[0]["Amount"]);
         var rows = bridge.GetBSEInvestorOrderDeta(memb, 1, 2, "v.Amount>=100", "v.Amount DESC");
         Assert.Equal(new object[] { 200m, 100m }, new[] { rows.Rows[0]["Amount"], rows.Rows[1]["Amount"] });
+        Assert.Equal(3, bridge.GetBSEInvestorOrderDeta(memb, 1, 9, "MembID=" + memb, "").Rows.Count);
         Db.Sql($"INSERT INTO NSEOrder(NSEOrderID,MembID) VALUES({cust},{memb}); INSERT INTO NSEOrderDeta(NSEOrderID) VALUES({cust})");
         Assert.True(bridge.DeleteOnlinePurchaseDetails(cust.ToString()));
         Assert.False(bridge.DeleteOnlinePurchaseDetails(cust.ToString()));

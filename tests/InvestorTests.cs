@@ -29,6 +29,7 @@ public class InvestorTests
         Assert.Equal(grou, login.AuthenticateUser(Db.Name, "L" + grou, "pw", false, "10.0.0.9", "T" + grou));
         Assert.Equal("10.0.0.9", login.LastLoginDetails(grou).Tables[0].Rows[0]["IPAddress"]);
         Assert.Equal(grou, login.ValidateToken(Db.Name, "T" + grou).Tables[0].Rows[0]["GrouID"]);
+        Assert.Empty(login.ValidateToken(Db.Name, "t" + grou).Tables[0].Rows);
         Assert.Equal(grou, login.AuthenticateUserPAN(Db.Name, pan, true, "10.0.0.8", "P" + grou));
         Assert.Equal("P" + grou, login.LastLoginDetails(grou).Tables[0].Rows[0]["Token"]);
         Assert.Equal("Ravi", login.GetUserDetails(Db.Name, pan, "10.0.0.8").Rows[0]["MembName"]);
@@ -38,6 +39,7 @@ public class InvestorTests
     public void AWrongPasswordOrTokenFindsNoInvestor()
     {
         Assert.Equal(0, login.AuthenticateUser(Db.Name, "L" + grou, "bad", false, "10.0.0.9", "W" + grou));
+        Assert.Equal(0, login.AuthenticateUser(Db.Name, "L" + grou, "PW", false, "10.0.0.9", "W" + grou));
         Assert.Equal(0, login.AuthenticateUserPAN(Db.Name, "NOPAN", false, "10.0.0.9", "W" + grou));
         Assert.Empty(login.ValidateToken(Db.Name, "W" + grou).Tables[0].Rows);
     }
@@ -45,13 +47,15 @@ public class InvestorTests
     [Fact]
     public void InvestorChangesPasswordAndLogin()
     {
-        Db.Sql("INSERT IGNORE INTO HeadInfo(HeadID,ImagFile) VALUES(1,'logo.png')");
+        Db.Sql($"INSERT IGNORE INTO HeadInfo(HeadID,ImagFile) VALUES(1,'logo.png'); INSERT INTO Grou(LogiID) VALUES('O{grou}')");
         Assert.Equal("pw", login.GetForgotPassword(Db.Name, "L" + grou)["Password"]);
         Assert.NotNull(login.GetImageFileName(Db.Name));
         Assert.True(login.ValidatePassword(Db.Name, "pw", grou));
+        Assert.False(login.ValidatePassword(Db.Name, "PW", grou));
         Assert.True(login.UpdateChangePassword(Db.Name, "new", grou));
         Assert.False(login.ValidatePassword(Db.Name, "pw", grou));
         Assert.Equal("Login not changed", login.UpdateLoginChange(Db.Name, "wrong", "N" + grou, grou));
+        Assert.Equal("Login not changed", login.UpdateLoginChange(Db.Name, "L" + grou, "O" + grou, grou));
         Assert.Equal("Login changed", login.UpdateLoginChange(Db.Name, "L" + grou, "N" + grou, grou));
         Assert.Equal("N" + grou, login.GetLoginName(Db.Name, grou));
     }
@@ -71,6 +75,7 @@ public class InvestorTests
         Assert.Equal("apw", common.GetAdminPassword("d" + grou, "admin")["AdmiPass"]);
         Assert.True(common.UpdateAdminPassword("d" + grou, "apw2"));
         Assert.True(common.ValidateAdminLogin("d" + grou, "apw2"));
+        Assert.False(common.ValidateAdminLogin("d" + grou, "APW2"));
     }
 
     [Fact]

@@ -57,6 +57,8 @@ public class NSETests
         Assert.True(bridge.UpdateNSECustomerOrderConfirmation(order, 1));
         string detail = saved.Tables[1].Rows[0]["NSEOrderDetaID"].ToString();
         bridge.UpdateNSEOrderStatus(order, "I" + memb, "Placed", "R1", "ok", "T1", detail, "http://pay", 1, 0);
+        bridge.UpdateNSEOrderStatus(order, "X", "Failed", "R1", "ok", "T1", detail, "http://pay", 1, 0);
+        Assert.Equal("Placed", bridge.GetNSEPurchaseMasterRow(memb, order, 7).Tables[1].Rows[0]["Status"]);
         Assert.Equal("Placed", bridge.GetNSEPlacedOrderDetail(int.Parse(order), 1).Tables[0].Select("NSEOrderDetaID=" + detail)[0]["Status"]);
         Assert.True(bridge.UpdateNSEPaymentInfo(int.Parse(order), int.Parse(detail), "PAY1"));
         Assert.Equal("1", bridge.UpdateNSEACHData(new DBParameters { { "NSEOrderID", order }, { "UMRN", "U1" } }));
