@@ -31,12 +31,12 @@ CREATE TABLE MandRegi (MandRegiID INT AUTO_INCREMENT PRIMARY KEY, MembID INT, Cu
 CREATE TABLE MandDocu (MandRegiID INT, DocuType VARCHAR(20), FileName VARCHAR(99));
 CREATE TABLE IFSC (IFSCCode VARCHAR(11) PRIMARY KEY, BankName VARCHAR(99), Branch VARCHAR(99));
 CREATE TABLE PurcOrder (OrderID INT AUTO_INCREMENT PRIMARY KEY, MembID INT, CustRegiID INT, BSEClieCode VARCHAR(20), OrderType VARCHAR(9), Status VARCHAR(20) DEFAULT 'Pending', ConfStat INT DEFAULT 0, PaymStat INT DEFAULT 0, UPIID VARCHAR(99), OrderDate DATETIME DEFAULT NOW());
-CREATE TABLE PurcOrderDeta (OrderDetaID INT AUTO_INCREMENT PRIMARY KEY, OrderID INT, FundID INT, SchemeCode VARCHAR(30), Amount DECIMAL(18,2), BSEStat INT, BSEOrderNo VARCHAR(30), Remark VARCHAR(200), Status VARCHAR(20), ChildOrderNo VARCHAR(30));
+CREATE TABLE PurcOrderDeta (OrderDetaID INT AUTO_INCREMENT PRIMARY KEY, OrderID INT, FundID INT, SchemeCode VARCHAR(30), Amount DECIMAL(18,2), BSEStat INT, BSEOrderNo VARCHAR(30), Remark TEXT, Status VARCHAR(20), ChildOrderNo VARCHAR(30));
 CREATE TABLE BSELog (OrderID INT, Request TEXT, Response TEXT, LogDate DATETIME DEFAULT NOW());
 CREATE TABLE ChequeColl (ChequeID INT AUTO_INCREMENT PRIMARY KEY, OrderID INT, MembID INT, ChequeNo VARCHAR(20), BankName VARCHAR(99), Amount DECIMAL(18,2));
 CREATE TABLE ChequeChallan (ChequeChallanID INT AUTO_INCREMENT PRIMARY KEY, ChequeID INT, DepoBank VARCHAR(99), DepoDate DATETIME DEFAULT NOW());
 CREATE VIEW OrderView AS SELECT o.*, d.OrderDetaID, d.FundID, d.SchemeCode, d.Amount, d.BSEStat, d.BSEOrderNo, d.Remark, d.Status DetaStat, d.ChildOrderNo FROM PurcOrder o JOIN PurcOrderDeta d ON d.OrderID=o.OrderID;
-CREATE TABLE SysRegi (SysRegiID INT AUTO_INCREMENT PRIMARY KEY, RegiType VARCHAR(4), MembID INT, CustRegiID INT, BSEClieCode VARCHAR(20), FundID INT, ToFundID INT, Amount DECIMAL(18,2), Frequency VARCHAR(20), StartDate DATE, Installments INT, MandRegiID INT, ConfStat INT DEFAULT 0, LogiDetaID INT, BSEStat INT, BSERegNo VARCHAR(30), Remark VARCHAR(200), XSIPRefID INT, Status VARCHAR(20) DEFAULT 'Pending');
+CREATE TABLE SysRegi (SysRegiID INT AUTO_INCREMENT PRIMARY KEY, RegiType VARCHAR(4), MembID INT, CustRegiID INT, BSEClieCode VARCHAR(20), FundID INT, ToFundID INT, Amount DECIMAL(18,2), Frequency VARCHAR(20), StartDate DATE, Installments INT, MandRegiID INT, ConfStat INT DEFAULT 0, LogiDetaID INT, BSEStat INT, BSERegNo VARCHAR(30), Remark TEXT, XSIPRefID INT, Status VARCHAR(20) DEFAULT 'Pending');
 CREATE TABLE SysDays (SysType VARCHAR(4), AMCID INT, FundID INT, Frequency VARCHAR(20), Dates VARCHAR(99), MinAmt DECIMAL(18,2), MinInst INT);
 CREATE VIEW SysView AS SELECT r.*, f.FundName, f.SchemeCode, t.SchemeCode ToSchemeCode FROM SysRegi r JOIN Fund f ON f.FundID=r.FundID LEFT JOIN Fund t ON t.FundID=r.ToFundID;
 CREATE TABLE Brok (ARNID INT, FundID INT, Rate DECIMAL(9,2));
@@ -62,7 +62,7 @@ CREATE PROCEDURE GetDetailsData_MFI(CustRegiID INT) SELECT * FROM ClieLedg l WHE
 CREATE PROCEDURE GetLedgerAmountByCustRegiID(CustRegiID INT) SELECT CustRegiID, COALESCE(SUM(l.Amount),0) Amount FROM ClieLedg l WHERE l.CustRegiID=CustRegiID;;
 CREATE PROCEDURE DeleteClientUploadLimitData(LedgID INT) BEGIN DELETE FROM ClieLedg WHERE ClieLedg.LedgID=LedgID; SELECT ROW_COUNT(); END;;
 CREATE PROCEDURE ValidateMFIOrder(CustRegiID INT, Amount DECIMAL(18,2)) SELECT COALESCE(SUM(l.Amount),0)>=Amount FROM ClieLedg l WHERE l.CustRegiID=CustRegiID;;
-CREATE PROCEDURE RecordLogin(GrouID INT, IPAddress VARCHAR(45), Token VARCHAR(99)) BEGIN IF GrouID>0 THEN INSERT INTO LogiHist VALUES(GrouID,IPAddress,Token,NOW(6)); END IF; SELECT COALESCE(GrouID,0); END;;
+CREATE PROCEDURE RecordLogin(GrouID INT, IPAddress VARCHAR(45), Token VARCHAR(99)) BEGIN IF GrouID>0 THEN INSERT INTO LogiHist VALUES(GrouID,IPAddress,NULLIF(Token,''),NOW(6)); END IF; SELECT COALESCE(GrouID,0); END;;
 CREATE PROCEDURE AuthenticateUser(loginID VARCHAR(99), password VARCHAR(99), isECR BOOL, ipAddress VARCHAR(45), Token VARCHAR(99)) CALL RecordLogin((SELECT g.GrouID FROM Grou g WHERE g.LogiID=loginID AND g.Password=password),ipAddress,Token);;
 CREATE PROCEDURE AuthenticateUserPAN(panno VARCHAR(10), isECR BOOL, ipAddress VARCHAR(45), Token VARCHAR(99)) CALL RecordLogin((SELECT MIN(m.GrouID) FROM Memb m WHERE m.PAN=panno),ipAddress,Token);;
 CREATE PROCEDURE GetUserDetails(panno VARCHAR(10), ipAddress VARCHAR(45)) SELECT m.*, g.GrouName, g.LogiID FROM Memb m JOIN Grou g ON g.GrouID=m.GrouID WHERE m.PAN=panno;;
@@ -143,7 +143,7 @@ CREATE PROCEDURE GetPendingBSERegistration() SELECT c.* FROM CustRegi c WHERE c.
 CREATE PROCEDURE UpdateBSECustRegiStatus(clieCode TEXT, status TEXT) UPDATE CustRegi c SET c.Status=status WHERE c.BSEClieCode=clieCode;;
 CREATE PROCEDURE UpdateClientRegiStatus(BSEClieCode TEXT, Status TEXT) BEGIN UPDATE CustRegi c SET c.Status=Status WHERE c.BSEClieCode=BSEClieCode; SELECT ROW_COUNT(); END;;
 CREATE PROCEDURE BSEBulkUpdateClientStatus(BSEClieCode TEXT, Status TEXT) CALL UpdateClientRegiStatus(BSEClieCode,Status);;
-CREATE PROCEDURE GetCustomerDataForBSE(Regitype INT, StartPage INT, PageSize INT, ExportType INT, FromDate DATE, Todate DATE) BEGIN DECLARE o INT DEFAULT (StartPage-1)*PageSize; DECLARE n INT DEFAULT IF(ExportType=1,1e9,PageSize);
+CREATE PROCEDURE GetCustomerDataForBSE(Regitype INT, StartPage INT, PageSize INT, ExportType INT, FromDate DATE, Todate DATE) BEGIN DECLARE o INT DEFAULT IF(ExportType=1,0,(StartPage-1)*PageSize); DECLARE n INT DEFAULT IF(ExportType=1,1e9,PageSize);
 SELECT c.* FROM CustRegi c WHERE c.RegiType=Regitype AND DATE(c.CreaDate) BETWEEN FromDate AND Todate ORDER BY c.CustRegiID LIMIT o,n; SELECT COUNT(*) Total FROM CustRegi c WHERE c.RegiType=Regitype AND DATE(c.CreaDate) BETWEEN FromDate AND Todate; END;;
 CREATE PROCEDURE GetCustomerTableViewData(membID INT, CustRegiId INT, Orderby TEXT) BEGIN SET @s=CONCAT('SELECT * FROM CustRegi WHERE MembID=',membID,IF(CustRegiId>0,CONCAT(' AND CustRegiID=',CustRegiId),''),IF(Orderby>'',CONCAT(' ORDER BY ',Orderby),'')); PREPARE q FROM @s; EXECUTE q; DEALLOCATE PREPARE q; END;;
 CREATE PROCEDURE GetGroupMembData(membID INT) SELECT g.* FROM Memb m JOIN Memb g ON g.GrouID=m.GrouID WHERE m.MembID=membID;;

@@ -60,6 +60,7 @@ public class BSEClientTests
         var page = bridge.GetCustomerDataForBSE(7, 2, 2, 0, today, today);
         Assert.True((long)page.Tables[1].Rows[0]["Total"] >= 3);
         Assert.True(page.Tables[0].Rows.Count <= 2);
+        Assert.Equal((long)page.Tables[1].Rows[0]["Total"], bridge.GetCustomerDataForBSE(7, 2, 2, 1, today, today).Tables[0].Rows.Count);
         Assert.Equal("2" + memb, bridge.GetCustomerTableViewData(memb, 0, "BSEClieCode DESC").Rows[0]["BSEClieCode"]);
         Assert.Equal(3, bridge.GetCustomerTableViewData(memb, 0, "").Rows.Count);
         string code = bridge.GetMaxClieCodeForBSEOfflineMode();

@@ -8,6 +8,8 @@ public class BSEOrderTests
 {
     readonly IOnlineTransactionBridge bridge = new OnlineTransactionBridge(Db.Lib);
     readonly int memb = Db.Id(), cust = Db.Id();
+    /// <summary>A confirmation remark as long as the exchange sends.</summary>
+    internal const string Remark = "ORD CONF: Your Request for FRESH PURCHASE 100.000  in SCHEME: AXIS-BLUECHIP-GR thru : PHYSICAL is confirmed for CLIENT : RAVI SHAH (Code: C1)  CONFIRMATION TIME: Dec 11 2026 10:15AM ENTRY BY:  ORDER NO: 12345678 OFFLINE ORDER WILL BE TRIGGERED ON NEXT WORKING DAY";
 
     public BSEOrderTests()
     {
@@ -36,7 +38,7 @@ public class BSEOrderTests
         Assert.Equal(2, bridge.GetBSEPendingOrderDeta().Select($"MembID={memb}").Length);
         Assert.Equal("C" + cust, bridge.GetBSEOrderPlacementData(order).Tables[0].Rows[0]["BSEClieCode"]);
         int detail = (int)details.Rows[0]["OrderDetaID"];
-        Assert.True(bridge.UpdateOrderConfirmationByBSE(order, 1, "B" + cust, "placed", detail));
+        Assert.True(bridge.UpdateOrderConfirmationByBSE(order, 1, "B" + cust, Remark, detail));
         Assert.True(bridge.UpdateOrderConfirmationByBSE_orderAgain(order, 1, "B" + cust, "again", (int)details.Rows[1]["OrderDetaID"]));
         Assert.True(bridge.UpdateOrderStatus(Db.Table(new[] { "BSEOrderNo", "Status" }, "B" + cust, "Allotted")));
         Assert.Equal("Allotted", bridge.GetBSECurrentOrderStatus(order).Rows[0]["DetaStat"]);

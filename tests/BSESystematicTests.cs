@@ -25,7 +25,7 @@ public class BSESystematicTests
         Assert.Equal("S" + fund, bridge.GetBSEXSIPRegistrationRow(id).Rows[0]["SchemeCode"]);
         Assert.True(bridge.UpdateXSIPCustomerOrderConfirmation(xsip, 1, 4));
         Assert.True(bridge.UpdateXSIPCustomerOrderConfirmation(xsip, 2));
-        Assert.True(bridge.UpdateXSIPOrderConfirmationByBSE(xsip, 1, "X100", "ok", 77));
+        Assert.True(bridge.UpdateXSIPOrderConfirmationByBSE(xsip, 1, "X100", BSEOrderTests.Remark, 77));
         Assert.Equal(4, bridge.GetBSEXSIPOrderDeta(xsip).Rows[0]["LogiDetaID"]);
         Assert.True(bridge.UpdateBSEXSIPOrderStatusDetail(xsip, "Active"));
         var status = bridge.GetBSEXSIPOrderStatusDetail(xsip).Rows[0];

@@ -30,6 +30,8 @@ public class InvestorTests
         Assert.Equal("10.0.0.9", login.LastLoginDetails(grou).Tables[0].Rows[0]["IPAddress"]);
         Assert.Equal(grou, login.ValidateToken(Db.Name, "T" + grou).Tables[0].Rows[0]["GrouID"]);
         Assert.Empty(login.ValidateToken(Db.Name, "t" + grou).Tables[0].Rows);
+        login.AuthenticateUser(Db.Name, "L" + grou, "pw", false, "10.0.0.9", "");
+        Assert.Empty(login.ValidateToken(Db.Name, "").Tables[0].Rows);
         Assert.Equal(grou, login.AuthenticateUserPAN(Db.Name, pan, true, "10.0.0.8", "P" + grou));
         Assert.Equal("P" + grou, login.LastLoginDetails(grou).Tables[0].Rows[0]["Token"]);
         Assert.Equal("Ravi", login.GetUserDetails(Db.Name, pan, "10.0.0.8").Rows[0]["MembName"]);
