@@ -1327,11 +1327,10 @@ namespace Bralerio.AppServices.MediatorBridge.JalmeVia.MFWE
         /// <param name="StatFlag"></param>
         public bool UpdateFatcaDetailStatus(string membid, string status, string ResponseMsg, int StatFlag)
         {
-            bool retVal = false;
             try
             {
                 CreateBLInstance();
-                retVal = onlineTransactionBL.UpdateFatcaDetailStatus(membid, status, ResponseMsg, StatFlag);
+                return onlineTransactionBL.UpdateFatcaDetailStatus(membid, status, ResponseMsg, StatFlag);
             }
             catch
             {
@@ -1340,7 +1339,6 @@ namespace Bralerio.AppServices.MediatorBridge.JalmeVia.MFWE
             finally
             {
             }
-            return retVal;
         }
 
         /// <summary>
@@ -1794,11 +1792,10 @@ namespace Bralerio.AppServices.MediatorBridge.JalmeVia.MFWE
         /// <returns></returns>
         public bool UpdateBSEDocuStatLogiMap(int CustRegiID, int LogiDetaID, int DocuStatus, string DocuUploDate)
         {
-            bool retVal = false;
             try
             {
                 CreateBLInstance();
-                retVal = onlineTransactionBL.UpdateBSEDocuStatLogiMap(CustRegiID, LogiDetaID, DocuStatus, DocuUploDate);
+                return onlineTransactionBL.UpdateBSEDocuStatLogiMap(CustRegiID, LogiDetaID, DocuStatus, DocuUploDate);
             }
             catch
             {
@@ -1807,7 +1804,6 @@ namespace Bralerio.AppServices.MediatorBridge.JalmeVia.MFWE
             finally
             {
             }
-            return retVal;
         }
 
         /// <summary>
